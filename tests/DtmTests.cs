@@ -8,11 +8,6 @@ using Xunit;
 
 public class DtmTests
 {
-    static CDtmMain CreateDtm()
-    {
-        return (CDtmMain)Interaction.CreateObject("ha5bea01_1_00.CDtmMain");
-    }
-
     // Calls AboutDialog as a frame does and returns the caption and text of the message box it opens.
     static string[] About(CDtmMain dtm)
     {
@@ -37,7 +32,7 @@ public class DtmTests
     [Fact]
     public void AboutShowsTheVersionOnlyOnceARuntimeContextIsThere()
     {
-        CDtmMain dtm = CreateDtm();
+        CDtmMain dtm = (CDtmMain)Interaction.CreateObject("ha5bea01_1_00.CDtmMain");
         Assert.Equal(new[] { "About IKS DTM", "IKS DTM Version: " }, About(dtm));
         dtm.RTContext = new object();
         Assert.Equal(new[] { "About IKS DTM", "IKS DTM Version: 1.0.0.0" }, About(dtm));
