@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -78,8 +79,8 @@ public class DtmTests
     }
 
     [Fact]
-    public void TheInstallationFolderHoldsTheLibrary()
+    public void TheInstallationFolderIsTheLibrarysFolder()
     {
-        Assert.True(File.Exists(Path.Combine(new CDtmMain().InstallationPath, "ha5beb01_1_00.dll")));
+        Assert.Equal(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar), new CDtmMain().InstallationPath);
     }
 }
