@@ -15,8 +15,8 @@ namespace ha5beb01_1_00
     /// The class GUID, interface GUID and event GUID here must match the Guid attributes and the
     /// ClassId, InterfaceId and EventsId constants below; COM clients bind to these values.
     /// </summary>
-    [ComClass("2974D637-2D12-44ff-8E08-B87078119365", "7718C8B3-670E-4030-A546-80E7CE1F2CC2", "8C06EEAF-3BF3-4865-A74D-BC0982AC2EBD")]
-    [ComVisible(true), Guid("2974D637-2D12-44ff-8E08-B87078119365"), ClassInterface(ClassInterfaceType.None), ProgId("ha5bea01_1_00.CDtmGUIControl")]
+    [ComClass(CDtmGUIControl.ClassId, CDtmGUIControl.InterfaceId, CDtmGUIControl.EventsId)]
+    [ComVisible(true), Guid(CDtmGUIControl.ClassId), ClassInterface(ClassInterfaceType.None), ProgId(CDtmGUIControl.ProgIdId)]
     public class CDtmGUIControl : DtmMainLib.GUI.CKrohneActiveXInterface, CDtmGUIControl._CDtmGUIControl
     {
         #region COM Registration Function(s)
@@ -56,7 +56,7 @@ namespace ha5beb01_1_00
         /// This GUID equals InterfaceId and must stay in step with it and with the ComClass
         /// attribute.
         /// </summary>
-        [ComVisible(true), Guid("7718C8B3-670E-4030-A546-80E7CE1F2CC2")]
+        [ComVisible(true), Guid(InterfaceId)]
         public interface _CDtmGUIControl
         {
             /// <summary>

@@ -20,9 +20,9 @@ namespace ha5beb01_1_00
     /// The GUID here, ClassId, InterfaceId and EventsId must stay consistent with the ComClass
     /// attribute and the _CDtmMain interface GUID.
     /// </summary>
-    [Guid("74640045-6C8F-40ec-AA86-EBAC2C0E06D1")]
-    [ComClass("74640045-6C8F-40ec-AA86-EBAC2C0E06D1", "458C6F2F-5F58-4d2b-8F9C-767D57A1AE29", "AAE5EB93-AEC8-4550-8DD9-EE204136FD7D")]
-    [ComVisible(true), ProgId("ha5bea01_1_00.CDtmMain"), ClassInterface(ClassInterfaceType.None)]
+    [Guid(CDtmMain.ClassId)]
+    [ComClass(CDtmMain.ClassId, CDtmMain.InterfaceId, CDtmMain.EventsId)]
+    [ComVisible(true), ProgId(CDtmMain.ProgIdId), ClassInterface(ClassInterfaceType.None)]
     public class CDtmMain : CDtmMainPrototypeHART, CDtmMain._CDtmMain
     {
         #region COM Specific Interface Class ID
@@ -77,7 +77,7 @@ namespace ha5beb01_1_00
         #endregion
 
         #region _CDtmMain
-        [ComVisible(true), Guid("458C6F2F-5F58-4d2b-8F9C-767D57A1AE29")]
+        [ComVisible(true), Guid(InterfaceId)]
         public interface _CDtmMain
         {
             [DispId(1)]
