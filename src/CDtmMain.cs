@@ -70,8 +70,8 @@ namespace ha5beb01_1_00
         {
             // CodeBase is a URI, so LocalPath converts it to a file system path before taking its
             // folder.
-            Uri ExecutablePath = new Uri(MethodBase.GetCurrentMethod().DeclaringType.Assembly.CodeBase);
-            return Path.GetDirectoryName(ExecutablePath.LocalPath);
+            Uri codeBase = new Uri(MethodBase.GetCurrentMethod().DeclaringType.Assembly.CodeBase);
+            return Path.GetDirectoryName(codeBase.LocalPath);
         }
 
         #endregion
